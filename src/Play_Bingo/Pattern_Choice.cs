@@ -340,6 +340,7 @@ namespace Play_Bingo
             this.messages_RTB.Size = new System.Drawing.Size(522, 55);
             this.messages_RTB.TabIndex = 10;
             this.messages_RTB.Text = "messages_RTB\nmessages_RTB";
+            this.messages_RTB.TextChanged += new System.EventHandler(this.richTextBox_TextChanged);
             // 
             // dynamic_patterns_GB
             // 
