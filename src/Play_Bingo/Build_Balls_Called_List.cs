@@ -111,7 +111,7 @@ namespace Play_Bingo
             Int32 ball = 1;
             Size size = new Size(BALLS_CALLED_PANEL_WIDTH, BALLS_CALLED_PANEL_HEIGHT);
             Int32 x_start_point = 80;
-            Int32 y_start_point = 3;
+            Int32 y_start_point = BALLS_CALLED_PANEL_OFFSET;
             // The step of 77 is the 74-pixel tile plus a 3-pixel gap, so ball 15 sits at X = 80 +
             // 14 * 77 = 1158.
             Int32 x_offset = 77;
@@ -142,8 +142,8 @@ namespace Play_Bingo
             //  For the B I N G O offset to the first slot on the row of 15, and increment in rows for each
             //     ball served in that position per row
             //
-            x_start_point = 3;
-            y_start_point = 3;
+            x_start_point = BALLS_CALLED_PANEL_OFFSET;
+            y_start_point = BALLS_CALLED_PANEL_OFFSET;
             for (int i = 0; i < ROWS_IN_BALLS_CALLED_PAN; i++)
             {
                 Global_Values.balls_called_list.Add(build_balls_called_panel(x_start_point, y_start_point, size,
