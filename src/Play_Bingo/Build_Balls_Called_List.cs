@@ -75,7 +75,7 @@ namespace Play_Bingo
         /// </summary>
         private Font embolden_font(Font font)
         {
-            Font eboldened_font = font;
+            Font emboldened_font = font;
 
             //  Check we have a valid font...
             //
@@ -93,13 +93,13 @@ namespace Play_Bingo
                     oldstyle |= FontStyle.Bold;
                     // A new Font is made only when bold has to be added; otherwise the caller gets
                     // back the same instance it passed in.
-                    eboldened_font = new Font(font, oldstyle);
+                    emboldened_font = new Font(font, oldstyle);
                 }
             }
             //
             //  Go back to the caller with the emboldened font.
             //
-            return eboldened_font;
+            return emboldened_font;
         }
         /// <summary>
         /// Fills the shared list with 80 panels: indexes 0 to 74 hold balls 1 to 75 in row order,
