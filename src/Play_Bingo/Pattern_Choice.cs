@@ -666,8 +666,8 @@ namespace Play_Bingo
             // InitializeComponent without also changing its case here will reach the default
             // branch and throw.
             Button c_sender = (Button)sender;
-            string sender_tag = c_sender.Name.Trim();
-            switch (sender_tag)
+            string sender_name = c_sender.Name.Trim();
+            switch (sender_name)
             {
                 case "cancel_BUT":
                     // This puts back the pattern saved in initialize_form and drops whatever was
@@ -694,7 +694,7 @@ namespace Play_Bingo
                 default:
                     // This is reached only if a Button whose Name is not listed here is wired to
                     // this handler.
-                    throw new ApplicationException(string.Format("{0} is not a recognized Button name", sender_tag));
+                    throw new ApplicationException(string.Format("{0} is not a recognized Button name", sender_name));
             }
         }
         /// <summary>
