@@ -728,12 +728,12 @@ namespace Play_Bingo
         /// <returns></returns>
         private bool is_valid(Utilities.Build_Templates.Patterns pattern)
         {
-            Utilities.Build_Templates.Kinds temp = Utilities.Build_Templates.Kinds.NONE;
+            Utilities.Build_Templates.Kinds kind = Utilities.Build_Templates.Kinds.NONE;
             // clear error display
             messages_RTB.Clear();
             // This clears any earlier message before the check, so only the latest problem is
             // shown.
-            if (!Global_Values.Kind.TryGetValue(pattern, out temp))
+            if (!Global_Values.Kind.TryGetValue(pattern, out kind))
             {
                 display_in_message_RTB(string.Format("{0} is an unrecognized pattern name", pattern));
                 return false;
@@ -747,17 +747,17 @@ namespace Play_Bingo
         /// <returns></returns>
         private Utilities.Build_Templates.Kinds pattern_kind(Utilities.Build_Templates.Patterns pattern)
         {
-            Utilities.Build_Templates.Kinds temp = Utilities.Build_Templates.Kinds.NONE;
+            Utilities.Build_Templates.Kinds kind = Utilities.Build_Templates.Kinds.NONE;
             // clear error display
             messages_RTB.Clear();
-            // If the lookup fails, TryGetValue leaves temp at its default value. It is set to NONE
+            // If the lookup fails, TryGetValue leaves kind at its default value. It is set to NONE
             // again so that callers can rely on NONE meaning the pattern is unknown.
-            if (!Global_Values.Kind.TryGetValue(pattern, out temp))
+            if (!Global_Values.Kind.TryGetValue(pattern, out kind))
             {
                 display_in_message_RTB(string.Format("{0} is an unrecognized pattern name", pattern));
-                temp = Utilities.Build_Templates.Kinds.NONE;
+                kind = Utilities.Build_Templates.Kinds.NONE;
             }
-            return temp;
+            return kind;
         }
         /// <summary>
         /// for now when a pattern is selected the border of the picture box turns green
